@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Escape pauses the level when it is not already paused.
+/// </summary>
+public class Game1BackButton : MonoBehaviour
+{
+    public Game1LevelManager LvlMng;
+    public bool Pause;
+
+
+    private void Start()
+    {
+
+    }
+
+    private void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            if (LvlMng.Pause == false)
+            {
+                LvlMng.Paused();
+            }
+            else if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == false)
+            {
+                LvlMng.Unpause();
+            }
+        }
+    }
+}
