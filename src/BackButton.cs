@@ -17,7 +17,7 @@ public class BackButton : MonoBehaviour
 
     private void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == false)
         {
             LvlMng.Paused();
         }

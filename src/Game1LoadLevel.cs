@@ -463,6 +463,7 @@ public class Game1LoadLevel : MonoBehaviour
 
                 LevelcountText.text = MovingTrgCount.ToString();
                 Score.text = MovingTrgCount.ToString();
+                PlayerPrefs.SetString("Score1", Score.text);
                 ScoreList.Add(MovingTrgCount);
             }
             else if (MvTrg.count == 5)
@@ -878,8 +879,7 @@ public class Game1LoadLevel : MonoBehaviour
 
                 LevelcountText.text = BlinkTrgcount.ToString();
                 Score.text = BlinkTrgcount.ToString();
-                // This branch writes the key "Score"; the other branches write "Score1".
-                PlayerPrefs.SetString("Score", Score.text);
+                PlayerPrefs.SetString("Score1", Score.text);
                 ScoreList.Add(BlinkTrgcount);
             }
             else if (BlkTg.count == 10)
@@ -1002,9 +1002,8 @@ public class Game1LoadLevel : MonoBehaviour
             }
             else if (BlkTg.count >= 11 && BlkTg.count <= 19)
             {
-                // The paddle is not collapsed in this branch or in the 21 to 29 branch; only the
-                // ball is reset.
                 BlinkTrgcount = BlkTg.count + BrickTarget.count + MvTrg.count;
+                Pc.paddle.transform.localScale = new Vector3(0f, 0f, 0f);
                 Ball.transform.position = new Vector3(0f, -0.75f, 0f);
                 Ballrig2D.velocity = Vector3.zero;
                 Ballbeh.hasstart = false;
@@ -1240,13 +1239,15 @@ public class Game1LoadLevel : MonoBehaviour
                     MovingKiller.transform.localScale = MK1;
                 }
 
-                // This branch does not write PlayerPrefs and does not add to ScoreList.
+                // This branch does not add to ScoreList.
                 LevelcountText.text = BlinkTrgcount.ToString();
                 Score.text = BlinkTrgcount.ToString();
+                PlayerPrefs.SetString("Score1", Score.text);
             }
             else if (BlkTg.count >= 21 && BlkTg.count <= 29)
             {
                 BlinkTrgcount = BlkTg.count + BrickTarget.count + MvTrg.count;
+                Pc.paddle.transform.localScale = new Vector3(0f, 0f, 0f);
                 Ball.transform.position = new Vector3(0f, -0.75f, 0f);
                 Ballrig2D.velocity = Vector3.zero;
                 Ballbeh.hasstart = false;
@@ -1722,6 +1723,7 @@ public class Game1LoadLevel : MonoBehaviour
             MovingTrgCount = BrickTarget.count + MvTrg.count;
 
 
+            Pc.paddle.transform.localScale = new Vector3(0f, 0f, 0f);
             Ball.transform.position = new Vector3(0f, -0.75f, 0f);
             Ballrig2D.velocity = Vector3.zero;
             Ballbeh.hasstart = false;

@@ -150,9 +150,6 @@ public class LoadLevel : MonoBehaviour
     {
         // Last writer wins. If a second LoadLevel starts, Instance points at the newer one.
         Instance = this;
-		// Keeps this object, and the state it holds, alive across scene loads, including the load
-		// of "03_Score".
-		DontDestroyOnLoad(gameObject);
 
         // Components are cached once here. Update relies on Start having run first, because it
         // dereferences Ballrig2D and the lists set here.
@@ -504,6 +501,7 @@ public class LoadLevel : MonoBehaviour
                 Pc.paddle.transform.localScale = new Vector3(0, 0, 0);
                 LevelcountText.text = (MovingTrgCount).ToString();
                 Score.text = (MovingTrgCount).ToString();
+                PlayerPrefs.SetString("Score", this.Score.text);
 
                 ScoreList.Add(MovingTrgCount);
 
@@ -885,13 +883,13 @@ public class LoadLevel : MonoBehaviour
 
                 Vector3 MovingBlock3Scale = new Vector3(Block1.transform.localScale.x * (1 *(1*(1 + (MB_ELN * 0.015f)))), Block1.transform.localScale.y, Block1.transform.localScale.z);
 
-                // In this step and in later ones, the moving block's width is taken from
-                // Block2Scale when under the cap. Its y and z are taken from Block2 when capped.
+                // In this step and in later ones, the moving block's y and z are taken from Block2
+                // when capped.
                 if (MovingBlock3Scale.x >= 2)
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1008,7 +1006,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(3, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 // The x range here runs from -3.3 to 3.8, unlike the ±3.3 used elsewhere.
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.8f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1117,7 +1115,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1221,7 +1219,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1349,7 +1347,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1366,9 +1364,10 @@ public class LoadLevel : MonoBehaviour
                 }
                 else { MovingKiller.transform.localScale = MovingKillerScale; }
 
-                // This step updates the labels but does not save the score or add to ScoreList.
+                // This step saves the score but does not add to ScoreList.
                 LevelcountText.text = (BlinkTrgcount).ToString();
                 Score.text = (BlinkTrgcount).ToString();
+                PlayerPrefs.SetString("Score", this.Score.text);
             }
             else if (BlkTg.count >= 21 && BlkTg.count <= 29)
             {
@@ -1479,7 +1478,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1603,7 +1602,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
@@ -1777,7 +1776,7 @@ public class LoadLevel : MonoBehaviour
                 {
                     Block1.transform.localScale = new Vector3(2, Block2.transform.localScale.y, Block2.transform.localScale.z);
                 }
-                else { Block1.transform.localScale = Block2Scale; }
+                else { Block1.transform.localScale = MovingBlock3Scale; }
 
                 Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
