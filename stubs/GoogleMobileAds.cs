@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), with no ad server: a load
-// succeeds at the end of the frame with a blank ad; Show and Hide write a line. Not the real SDK.
+// succeeds at the end of the frame with a blank ad (a banner then shows); Show and Hide write a
+// line. Not the real SDK.
 using System;
 using UnityEngine;
 
@@ -46,9 +47,12 @@ namespace GoogleMobileAds.Api
             Engine.AtEndOfFrame(() =>
             {
                 loaded = true;
+                Received();
                 OnAdLoaded?.Invoke(this, EventArgs.Empty);
             });
         }
+
+        protected virtual void Received() { }
 
         protected void Closed() { OnAdClosed?.Invoke(this, EventArgs.Empty); }
     }
@@ -56,6 +60,9 @@ namespace GoogleMobileAds.Api
     public class BannerView : BlankAd
     {
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) : base(adUnitId) { }
+
+        /// <summary>A banner shows as soon as its ad is received.</summary>
+        protected override void Received() { Show(); }
 
         public void Show() { Console.WriteLine("[ad] banner " + unitId + " shown"); }
         public void Hide() { Console.WriteLine("[ad] banner " + unitId + " hidden"); }
