@@ -58,9 +58,9 @@ public static class Commands
 
     static bool Point(string[] words, out float x, out float y)
     {
-        y = 0;
-        return float.TryParse(words.ElementAtOrDefault(1), NumberStyles.Float, CultureInfo.InvariantCulture, out x)
-            & float.TryParse(words.ElementAtOrDefault(2), NumberStyles.Float, CultureInfo.InvariantCulture, out y) && words.Length == 3;
+        x = y = 0;
+        return words.Length == 3 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+            && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y);
     }
 
     /// <summary>`click OBJECT` presses the Button on OBJECT; `click OBJECT METHOD [TEXT]` calls a public method of its scripts.</summary>

@@ -106,10 +106,10 @@ namespace UnityEngine
         {
             frameCount++;
             scaledTime += Time.timeScale / 60.0;
-            foreach (Behaviour b in Behaviours().Where(b => b.enabled && !b.started).ToList())
+            foreach (MonoBehaviour m in Scripts().Where(m => m.enabled && !m.started).ToList())
             {
-                b.started = true;
-                if (b is MonoBehaviour m) Send(m, "Start");
+                m.started = true;
+                Send(m, "Start");
             }
             foreach (Rigidbody2D body in objects.Select(o => o.GetComponent<Rigidbody2D>()).Where(r => r != null && !r.asleep))
             {
@@ -117,7 +117,7 @@ namespace UnityEngine
             }
             foreach (Action action in hostActions.ToList()) Run(action, "host");
             hostActions.Clear();
-            foreach (MonoBehaviour m in Behaviours().OfType<MonoBehaviour>().Where(b => b.enabled && b.started).ToList()) Send(m, "Update");
+            foreach (MonoBehaviour m in Scripts().Where(m => m.enabled && m.started).ToList()) Send(m, "Update");
             foreach (Coroutine c in coroutines.ToList()) Resume(c);
             coroutines.RemoveAll(c => c.done);
             foreach (Action action in endOfFrame.ToList()) Run(action, "plugin");
@@ -180,10 +180,10 @@ namespace UnityEngine
         /// <summary>Runs after this frame's scripts and coroutines, as a plug-in's callback does.</summary>
         internal static void AtEndOfFrame(Action action) { endOfFrame.Add(action); }
 
-        static IEnumerable<Behaviour> Behaviours() { return objects.SelectMany(o => o.components.OfType<Behaviour>()); }
+        static IEnumerable<MonoBehaviour> Scripts() { return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()); }
 
         /// <summary>Calls a script's message method, private ones too; an exception is printed as Unity's console does.</summary>
-        public static void Send(MonoBehaviour target, string message, params object[] args)
+        static void Send(MonoBehaviour target, string message, params object[] args)
         {
             Type type = target.GetType();
             if (!messages.TryGetValue((type, message), out MethodInfo method))

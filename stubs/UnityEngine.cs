@@ -47,7 +47,6 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         public bool enabled = true;
-        internal bool started;
     }
 
     public class Coroutine
@@ -71,6 +70,8 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        internal bool started;
+
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public static void print(object message) { Debug.Log(message); }
     }
@@ -118,7 +119,7 @@ namespace UnityEngine
             {
                 Component c = (Component)original.ShallowCopy();
                 c.gameObject = copy;
-                if (c is Behaviour b) b.started = false;
+                if (c is MonoBehaviour m) m.started = false;
                 copy.components.Add(c);
                 map[original] = c;
             }
