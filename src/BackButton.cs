@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Escape pauses through LvlMng.
+/// Escape pauses, or resumes when paused, through LvlMng.
 /// </summary>
 public class BackButton : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class BackButton : MonoBehaviour
         {
             LvlMng.Paused();
         }
-        else if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == false)
+        else if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == true)
         {
             LvlMng.Unpause();
         }

@@ -152,11 +152,12 @@ public class Ball : MonoBehaviour {
         }
 
 
-        // After more than 7 equal left/right contact heights, the ball is pinned each frame at one
-        // unit above the last left-wall height.
+        // After more than 7 equal left/right contact heights, the ball is moved once to one unit
+        // above the last left-wall height, and the count starts again.
         if (BugCount > 7)
         {
             this.transform.position = new Vector3(transform.position.x, bugPosL + 1, transform.position.z);
+            BugCount = 0;
         }
 
     }
@@ -193,8 +194,8 @@ public class Ball : MonoBehaviour {
         }
 
         // Exact float equality: only identical contact heights on both walls count, e.g. a ball
-        // bouncing horizontally at a fixed height.
-        if (bugPosL == bugPosR)
+        // bouncing horizontally at a fixed height. Only side-wall contacts are counted.
+        if (bugPosL == bugPosR && (collision.gameObject.name == "Boundary_Left" || collision.gameObject.name == "Boundary_Right"))
         {
             BugCount = BugCount + 1;
         }

@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Ad manager kept across scenes; Instance points to the latest object whose Start ran.
+/// Ad manager kept across scenes; Instance points to the first object whose Start ran.
 /// </summary>
 public class BanerAdLaunch : MonoBehaviour
 {
@@ -19,6 +19,15 @@ public class BanerAdLaunch : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        // A copy from a later load of the launch scene leaves, and the kept manager shows its
+        // banner and loads an interstitial again.
+        if (Instance != null && Instance != this)
+        {
+            Instance.HideBannerAd(false);
+            Instance.RequestInterstitial();
+            Destroy(gameObject);
+            return;
+        }
         // Set in Start, not Awake, so other scripts reading Instance during their Awake see null
         // on the first scene.
         Instance = this;

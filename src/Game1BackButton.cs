@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Escape pauses the level when it is not already paused.
+/// Escape pauses the level when it is not already paused, and resumes it when it is.
 /// </summary>
 public class Game1BackButton : MonoBehaviour
 {
@@ -22,7 +22,7 @@ public class Game1BackButton : MonoBehaviour
             {
                 LvlMng.Paused();
             }
-            else if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == false)
+            else if (Input.GetKeyDown(KeyCode.Escape) && LvlMng.Pause == true)
             {
                 LvlMng.Unpause();
             }

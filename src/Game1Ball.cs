@@ -139,11 +139,12 @@ public class Game1Ball : MonoBehaviour
 			// that same frame is lost.
 			this.Pc.BallStart = false;
 		}
-		// Once the count passes seven, the ball is pinned to that height every frame with no reset
-		// of the count.
+		// Once the count passes seven, the ball is moved once to that height and the count starts
+		// again.
 		if (this.BugCount > 7)
 		{
 			base.transform.position = new Vector3(base.transform.position.x, this.bugPosL + 1f, base.transform.position.z);
+			this.BugCount = 0;
 		}
 	}
 	private void OnCollisionEnter2D(Collision2D collision)
@@ -173,8 +174,8 @@ public class Game1Ball : MonoBehaviour
 			print("the position of ball in right boun is " + this.bugPosR);
 		}
 		// Exact float equality means the count only rises when the ball meets both side walls at
-		// exactly the same height.
-		if (this.bugPosL == this.bugPosR)
+		// exactly the same height; only side-wall contacts are counted.
+		if ((this.bugPosL == this.bugPosR) && ((collision.gameObject.name == "Boundary_Left") || (collision.gameObject.name == "Boundary_Right")))
 		{
 			this.BugCount++;
 		}

@@ -210,8 +210,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
-                // Only some branches add to ScoreList. GetMax can only see values that were added
-                // here or in the other branches that call ScoreList.Add.
+                // Every hit adds its total to ScoreList, which GetMax reads.
                 ScoreList.Add(BrickTarget.count);
 
             }
@@ -245,6 +244,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BrickTarget.count);
 
 
 
@@ -273,6 +273,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             else if (BrickTarget.count == 10)
             {
@@ -305,6 +306,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BrickTarget.count);
 
 
             }
@@ -343,6 +345,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BrickTarget.count);
 
 
 
@@ -382,6 +385,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = BrickTarget.count.ToString();
                 Score.text = BrickTarget.count.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BrickTarget.count);
 
             }
             // The flag is cleared so the same hit is not handled again next frame.
@@ -519,6 +523,7 @@ public class Game1LoadLevel : MonoBehaviour
                 LevelcountText.text = MovingTrgCount.ToString();
                 Score.text = MovingTrgCount.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(MovingTrgCount);
 
             }
             else if (MvTrg.count > 5 && MvTrg.count <= 9)
@@ -869,7 +874,7 @@ public class Game1LoadLevel : MonoBehaviour
 
                 // The first point's x range goes up to 3.8, wider than the 3.3 used everywhere
                 // else.
-                Vector3 RdPosMK = new Vector3(Random.Range(-3.3f, 3.8f), Random.Range(4.6f, 5.4f), 0f);
+                Vector3 RdPosMK = new Vector3(Random.Range(-3.3f, 3.3f), Random.Range(4.6f, 5.4f), 0f);
                 Vector3 RdPosMK2 = new Vector3(Random.Range(-3.3f, 3.3f), Random.Range(4.6f, 5.4f), 0f);
                 MvKiller.pos1 = RdPosMK;
                 MvKiller.pos2 = RdPosMK2;
@@ -1239,10 +1244,10 @@ public class Game1LoadLevel : MonoBehaviour
                     MovingKiller.transform.localScale = MK1;
                 }
 
-                // This branch does not add to ScoreList.
                 LevelcountText.text = BlinkTrgcount.ToString();
                 Score.text = BlinkTrgcount.ToString();
                 PlayerPrefs.SetString("Score1", Score.text);
+                ScoreList.Add(BlinkTrgcount);
             }
             else if (BlkTg.count >= 21 && BlkTg.count <= 29)
             {
@@ -1403,8 +1408,7 @@ public class Game1LoadLevel : MonoBehaviour
                 BlinkTarget.transform.localScale = TarS0;
                 BlinkFrame.transform.localScale = TarS0;
 
-                // The third component takes the teleport object's x scale, not its z scale.
-                Vector3 TarS = new Vector3(3f * (1f * (1 + (1 - TET_ELN) * 0.025f)), TelepTrg.transform.localScale.y, TelepTrg.transform.localScale.x);
+                Vector3 TarS = new Vector3(3f * (1f * (1 + (1 - TET_ELN) * 0.025f)), TelepTrg.transform.localScale.y, TelepTrg.transform.localScale.z);
 
                 // The first teleport destination is fixed. Later ones are random.
                 Vector3 DestPos = new Vector3(-2.27f, 8.9f, 10f);
@@ -1773,14 +1777,17 @@ public class Game1LoadLevel : MonoBehaviour
 
     }
     /// <summary>
-    /// Returns the highest value in ScoreList. Sorting ascending puts the largest value last. The
-    /// list must hold at least one entry, or the index is -1 and the access throws. Sorting also
-    /// reorders the stored list in place.
+    /// Returns the highest value in ScoreList. Sorting ascending puts the largest value last. With
+    /// an empty list max keeps its value, 0 before any hit. Sorting also reorders the stored list
+    /// in place.
     /// </summary>
     public int GetMax()
     {
         ScoreList.Sort();
-        max = ScoreList[ScoreList.Count - 1];
+        if (ScoreList.Count > 0)
+        {
+            max = ScoreList[ScoreList.Count - 1];
+        }
         return max;
     }
 }

@@ -90,7 +90,7 @@ public class LoadLevel : MonoBehaviour
 	public int NotHitTarget;
 
 	/// <summary>
-	/// Holds one running total per target hit in most branches. It feeds GetMax and is never
+	/// Holds one running total per target hit. It feeds GetMax and is never
 	/// cleared in this class.
 	/// </summary>
 	private List<int> ScoreList; 
@@ -247,8 +247,7 @@ public class LoadLevel : MonoBehaviour
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
 
-                // Only this plain-target range and the later phases add to ScoreList. Hits 5 to 20
-                // of the plain target do not.
+                // Every hit adds its total to ScoreList, which GetMax reads.
                 ScoreList.Add(BrickTarget.count);
 
                 
@@ -278,6 +277,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (BrickTarget.count).ToString();
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             else if (BrickTarget.count > 5 && BrickTarget.count <= 9)
             {
@@ -299,6 +299,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (BrickTarget.count).ToString();
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             else if (BrickTarget.count == 10)
             {
@@ -332,6 +333,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (BrickTarget.count).ToString();
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             else if (BrickTarget.count > 10 && BrickTarget.count <= 19)
             {
@@ -367,6 +369,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (BrickTarget.count).ToString();
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             else if (BrickTarget.count == 20)
             {
@@ -406,6 +409,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (BrickTarget.count).ToString();
                 Score.text = (BrickTarget.count).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BrickTarget.count);
             }
             
 
@@ -576,6 +580,7 @@ public class LoadLevel : MonoBehaviour
                 LevelcountText.text = (MovingTrgCount).ToString();
                 Score.text = (MovingTrgCount).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(MovingTrgCount);
 
             }
             else if (MvTrg.count > 5 && MvTrg.count <= 9)
@@ -1008,8 +1013,7 @@ public class LoadLevel : MonoBehaviour
                 }
                 else { Block1.transform.localScale = MovingBlock3Scale; }
 
-                // The x range here runs from -3.3 to 3.8, unlike the ±3.3 used elsewhere.
-                Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.8f), UnityEngine.Random.Range(4.6f, 5.4f));
+                Vector3 MovingKiller1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
                 Vector3 MovingKiller2pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(4.6f, 5.4f));
 
 
@@ -1364,10 +1368,10 @@ public class LoadLevel : MonoBehaviour
                 }
                 else { MovingKiller.transform.localScale = MovingKillerScale; }
 
-                // This step saves the score but does not add to ScoreList.
                 LevelcountText.text = (BlinkTrgcount).ToString();
                 Score.text = (BlinkTrgcount).ToString();
                 PlayerPrefs.SetString("Score", this.Score.text);
+                ScoreList.Add(BlinkTrgcount);
             }
             else if (BlkTg.count >= 21 && BlkTg.count <= 29)
             {
@@ -1408,9 +1412,7 @@ public class LoadLevel : MonoBehaviour
                 if (BlinkKillerScale.x >= 1.5)
                 {
                     Block4.transform.localScale = new Vector3(1.5f, Block4.transform.localScale.y, Block4.transform.localScale.z);
-                    // When the blinking killer is capped, its frame is set to width 3 while the
-                    // killer itself is set to 1.5.
-                    KillerFrame.transform.localScale = new Vector3(3, Block4.transform.localScale.y, Block4.transform.localScale.z);
+                    KillerFrame.transform.localScale = new Vector3(1.5f, Block4.transform.localScale.y, Block4.transform.localScale.z);
                 }
                 else { Block4.transform.localScale = BlinkKillerScale;
                     KillerFrame.transform.localScale = BlinkKillerScale;
@@ -1517,8 +1519,7 @@ public class LoadLevel : MonoBehaviour
                 BlinkTarget.transform.localScale = DisappearPos;
                 BlinkFrame.transform.localScale = DisappearPos;
 
-                // The z component is copied from TelepTrg's x scale, not its z.
-                Vector3 TlpScale = new Vector3(3 * (1 * (1 + (1 - TET_ELN) * 0.025f)), TelepTrg.transform.localScale.y, TelepTrg.transform.localScale.x);
+                Vector3 TlpScale = new Vector3(3 * (1 * (1 + (1 - TET_ELN) * 0.025f)), TelepTrg.transform.localScale.y, TelepTrg.transform.localScale.z);
                 // A fixed first destination for the teleport is used for the first teleporting
                 // shot. Later hits pick random ones.
                 Vector3 TgDest = new Vector3(-2.27f, 8.9f, 10);
@@ -1886,13 +1887,15 @@ public class LoadLevel : MonoBehaviour
 
     /// <summary>
     /// Returns the highest recorded total. The list is sorted in place, ascending, so the last
-    /// entry is the maximum. With an empty list the index is -1 and List&lt;int&gt; throws
-    /// ArgumentOutOfRangeException.
+    /// entry is the maximum. With an empty list max keeps its value, 0 before any hit.
     /// </summary>
     public int GetMax()
     {
         ScoreList.Sort();
-        max = ScoreList[ScoreList.Count - 1];
+        if (ScoreList.Count > 0)
+        {
+            max = ScoreList[ScoreList.Count - 1];
+        }
         return this.max;
     }
 

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Game-services helper kept across scenes: signs in the local user, then reports the best score
-/// and achievement progress. Other scripts reach it only through Instance, which points to the last
+/// and achievement progress. Other scripts reach it only through Instance, which points to the first
 /// one started.
 /// </summary>
 public class LogicLeaderboards : MonoBehaviour
@@ -30,6 +30,12 @@ public class LogicLeaderboards : MonoBehaviour
     /// </summary>
     private void Start()
     {
+        // A copy from a later load of the launch scene leaves; the kept one has asked for sign-in.
+        if (Instance != null && Instance != this)
+        {
+            Destroy(gameObject);
+            return;
+        }
         // Assigned before the availability and sign-in checks, so Instance is set even when game
         // services are missing or sign-in fails.
         Instance = this;

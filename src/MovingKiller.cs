@@ -36,7 +36,7 @@ public class MovingKiller : MonoBehaviour
         else
             transform.position = Vector2.Lerp(pos2, pos1, fractionOfJourney);
         // Reaching either end flips direction and restarts the timer from that end.
-        if (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0)
+        if (fractionOfJourney > 0 && (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0))
         {
             if (reverseMove) reverseMove = false;
             else reverseMove = true;

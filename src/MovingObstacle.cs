@@ -29,7 +29,7 @@ public class MovingObstacle : MonoBehaviour
         else
             transform.position = Vector2.Lerp(pos2, pos1, fractionOfJourney);
         // Flips direction once Lerp has clamped onto an end point, and restarts timing.
-        if (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0)
+        if (fractionOfJourney > 0 && (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0))
         {
 			if (reverseMove) reverseMove = false;
 			else reverseMove = true;

@@ -33,7 +33,7 @@ public class MovingTarget : MonoBehaviour
             transform.position = Vector2.Lerp(pos1, pos2, fractionOfJourney);
         else
             transform.position = Vector2.Lerp(pos2, pos1, fractionOfJourney);
-        if (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0)
+        if (fractionOfJourney > 0 && (Vector3.Distance(transform.position, pos2) == 0 || Vector3.Distance(transform.position, pos1) == 0))
         {
 			if (reverseMove) reverseMove = false;
 			else reverseMove = true;

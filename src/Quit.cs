@@ -10,8 +10,8 @@ public class Quit : MonoBehaviour {
     }
     void Update()
     {
-        // Escape closes the application.
-        if (Input.GetKeyDown(KeyCode.Escape))
+        // Escape closes the application, or the options panel while it is shown.
+        if (Input.GetKeyDown(KeyCode.Escape) && (LaunchOptions.transform.localScale != new Vector3(1,1,1)))
         {
             print("WORK");
             Application.Quit();

@@ -138,6 +138,14 @@ namespace UnityEngine
         /// <summary>Puts everything back as before the first scene: no objects, scenes, time, input or saved values.</summary>
         public static void Reset()
         {
+            // As at a fresh start of the app, no script's static field still holds an object.
+            foreach (Type type in Scripts().Select(m => m.GetType()).Distinct().ToList())
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => typeof(Object).IsAssignableFrom(f.FieldType)))
+                {
+                    field.SetValue(null, null);
+                }
+            }
             objects.Clear();
             scenes.Clear();
             coroutines.Clear();

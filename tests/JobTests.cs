@@ -34,7 +34,8 @@ public class JobTests : GameTest
         Assert.Equal("01_Launch", Scene);
         PlayerPrefs.SetInt("ShowInterAd", 4);
         Run("frames 1");
-        Take();
+        Assert.Single(Engine.Objects, o => o.name == "AdManager");
+        Assert.Contains("[ad] banner YOUR_AD_UNIT_ID_2 shown", Take());
         Open("GameScene");
         Assert.Contains("[ad] banner YOUR_AD_UNIT_ID_2 hidden", Take());
         Assert.Equal(0, PlayerPrefs.GetInt("ShowInterAd", -1));
@@ -65,8 +66,10 @@ public class JobTests : GameTest
             Assert.Equal(0, Scale(panel).x);
         }
         Run("click LevelManager OptionPanel", "key Escape");
-        Assert.True(Engine.QuitRequested);
+        Assert.False(Engine.QuitRequested);
         Assert.Equal(0, Scale("Options panel").x);
+        Run("key Escape");
+        Assert.True(Engine.QuitRequested);
     }
 
     [Fact]
@@ -98,8 +101,10 @@ public class JobTests : GameTest
     {
         PlayerPrefs.SetString("Score", "4");
         PlayerPrefs.SetString("LastSceneLoaded", "02_Game");
+        Take();
         Run("click LevelManager ScoreScene", "frames 1", "key Escape", "frames 1");
-        Assert.Contains("Local user is already authenticated.", Take());
+        Assert.Single(Engine.Objects, o => o.name == "GameServices");
+        Assert.DoesNotContain("Local user", Take());
         Run("click LevelManager ShowLeaderBoard");
         Assert.Contains("[game services] leaderboard LEADERBOARD1: 4", Out);
         Assert.Contains("Leaderboard view dismissed.", Out);
@@ -190,6 +195,8 @@ public class JobTests : GameTest
     public void Job13_HittingTheTargetScoresMovesAndShrinksIt()
     {
         Open("GameScene");
+        Run("click LoadLevel GetMax");
+        Assert.Contains("GetMax -> 0", Take());
         Hits("Target", 2);
         Assert.Equal("2", Text("Score"));
         Assert.Equal("2", Text("Level count"));
@@ -315,6 +322,8 @@ public class JobTests : GameTest
     public void Job19_Mode1PlaysTheSameAndALostBallOnlyRestartsTheShot()
     {
         Open("GameScene_1");
+        Run("click LoadLevel GetMax");
+        Assert.Contains("GetMax -> 0", Out);
         Swipe();
         Assert.Equal("998", Text("Swipe count"));
         Hit("Target");

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -28,6 +29,8 @@ public class RuleTests : GameTest
             Assert.Equal(total.ToString(), PlayerPrefs.GetString(key));
             Assert.Equal(Vector3.zero, Scale("Paddle(Clone)"));
             Assert.Equal(BallStart, Position("Ball"));
+            Run("click LoadLevel GetMax");
+            Assert.Contains("GetMax -> " + total + Environment.NewLine, Take());
         }
 
         for (int i = 1; i <= 20; i++)
@@ -106,15 +109,15 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void EscapeWhilePausedKeepsThePauseAndOneTapResumes()
+    public void EscapeWhilePausedResumesAndOneTapToggles()
     {
         Open("GameScene");
         Run("key Escape", "key Escape");
-        Assert.True(Get<LevelManager>("LevelManager").Pause);
-        Assert.Equal(0, Time.timeScale);
-        Run("click LevelManager Unpause", "frames 200");
-        Assert.Equal(1, Time.timeScale);
+        Assert.False(Get<LevelManager>("LevelManager").Pause);
+        Assert.Equal("3", Text("Count down"));
         Assert.Equal(0, Scale("Pause panel").x);
+        Run("frames 200");
+        Assert.Equal(1, Time.timeScale);
 
         Run("click LevelManager Escape");
         Assert.Equal(0, Time.timeScale);
@@ -124,6 +127,26 @@ public class RuleTests : GameTest
         Assert.Equal(0, Time.timeScale);
         Run("frames 140");
         Assert.Equal(1, Time.timeScale);
+    }
+
+    /// <summary>
+    /// Eight contacts with both side walls at one height move the ball up once; other contacts
+    /// do not count, and once moved the ball is free again.
+    /// </summary>
+    [Theory]
+    [InlineData("GameScene")]
+    [InlineData("GameScene_1")]
+    public void ABallMeetingBothSideWallsAtOneHeightIsMovedUpOnce(string mode)
+    {
+        Open(mode);
+        Run("hit Boundary_Left", "hit Boundary_Right");
+        for (int i = 0; i < 7; i++) Run("hit Boundary_Upper");
+        Assert.Equal(BallStart, Position("Ball"));
+        for (int i = 0; i < 7; i++) Run(i % 2 == 0 ? "hit Boundary_Left" : "hit Boundary_Right");
+        Assert.Equal(new Vector3(0, 0.25f, 0), Position("Ball"));
+        Hit("Target");
+        Run("frames 1");
+        Assert.Equal(BallStart, Position("Ball"));
     }
 
     [Theory]
