@@ -138,7 +138,7 @@ namespace UnityEngine
         /// <summary>Puts everything back as before the first scene: no objects, scenes, time, input or saved values.</summary>
         public static void Reset()
         {
-            // As at a fresh start of the app, no script's static field still holds an object.
+            // As at a fresh start of the app, the static fields of the scripts in play let go of their objects.
             foreach (Type type in Scripts().Select(m => m.GetType()).Distinct().ToList())
             {
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => typeof(Object).IsAssignableFrom(f.FieldType)))

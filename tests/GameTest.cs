@@ -14,6 +14,9 @@ using Xunit;
 /// </summary>
 public abstract class GameTest : IDisposable
 {
+    /// <summary>Where every script puts the ball before a shot.</summary>
+    protected static readonly Vector3 BallStart = new Vector3(0, -0.75f, 0);
+
     readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;
     protected bool ExpectException;

@@ -8,8 +8,6 @@ using Xunit;
 /// <summary>One short test for each job of ../shared/jobs.md, driven as a player drives it.</summary>
 public class JobTests : GameTest
 {
-    static readonly Vector3 BallStart = new Vector3(0, -0.75f, 0);
-
     [Fact]
     public void Job01_OpeningTheGamePlaysTheSoundShowsAdsSignsInAndScrolls()
     {

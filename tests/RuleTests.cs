@@ -5,8 +5,6 @@ using Xunit;
 /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
 public class RuleTests : GameTest
 {
-    static readonly Vector3 BallStart = new Vector3(0, -0.75f, 0);
-
     /// <summary>
     /// A whole run through every phase of either mode: what comes in at each count, the floor and
     /// caps on the widths, the score saved under the mode's key at every step, the paddle hidden
