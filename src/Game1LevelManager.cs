@@ -65,7 +65,7 @@ public class Game1LevelManager : MonoBehaviour
    {
       StopDraw = true;
       // Each call clones the current Options object and stores the clone back into Options.
-      Options = (GameObject)Instantiate(Options, new Vector3(1, 1, 1), Quaternion.identity);
+      Options = Instantiate(Options, new Vector3(1, 1, 1), Quaternion.identity);
       Imag1.transform.localScale = new Vector3(1, 1, 1);
       Imag2.transform.localScale = new Vector3(1, 1, 1);
       paus.transform.localScale = new Vector3(1, 1, 1);

@@ -135,7 +135,7 @@ public class Game1LoadLevel : MonoBehaviour
 
         // Block2 is replaced by a new instance of itself. From here on every use of Block2 in this
         // class, including restart, refers to the spawned copy and not the serialized reference.
-        Block2 = (GameObject)Instantiate(Block2, Vector3.zero, Quaternion.identity);
+        Block2 = Instantiate(Block2, Vector3.zero, Quaternion.identity);
         // Every obstacle and later-stage target starts with x scale 0, so it is invisible until
         // its stage first gives it a width. Restart puts the same objects back to this state.
         Block2.transform.localScale = new Vector3(0f, 1f, 1f);

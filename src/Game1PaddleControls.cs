@@ -44,7 +44,7 @@ public class Game1PaddleControls : MonoBehaviour {
 		mousePosStart = Vector3.zero;
 		mousePosEnd = Vector3.zero;
 		mousePosMid = Vector3.zero; 
-	   paddle = (GameObject)Instantiate(paddle, Vector3.zero,Quaternion.identity);
+	   paddle = Instantiate(paddle, Vector3.zero,Quaternion.identity);
 		paddle.transform.localScale = new Vector3(0f,1f,1f);
 
 		 // Converts the zone's canvas height into screen pixels by its share of the canvas height,

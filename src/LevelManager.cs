@@ -87,7 +87,7 @@ public int ShowInterAd;
             StopDraw = true;
 			 // The field is overwritten with the spawned copy, so each later call clones the
 			 // previous copy.
-			 Options = (GameObject)Instantiate(Options, new Vector3(1f, 1f, 1f), Quaternion.identity);
+			 Options = Instantiate(Options, new Vector3(1f, 1f, 1f), Quaternion.identity);
 			 Imag1.transform.localScale = new Vector3(1f, 1f, 1f);
 		     Imag2.transform.localScale = new Vector3(1f, 1f, 1f);
              paus.transform.localScale = new Vector3(1f, 1f, 1f);

@@ -57,7 +57,7 @@ public class PaddleControls : MonoBehaviour
         mousePosEnd = Vector3.zero;
         mousePosMid = Vector3.zero;
 
-        paddle = (GameObject)Instantiate(paddle, Vector3.zero, Quaternion.identity);
+        paddle = Instantiate(paddle, Vector3.zero, Quaternion.identity);
         paddle.transform.localScale = new Vector3(0, 1, 1);
         // Converts Paddle_Zone height from canvas units to pixels: a zone 400 tall on a 1600
         // canvas with a 1920-pixel screen gives 480.
