@@ -131,9 +131,9 @@ public class Game1Ball : MonoBehaviour
 				print("rNDM" + this.Rndm);
 				// Rotating up by Rndm and then negating sends the ball downward, for example 0
 				// degrees gives velocity (0, -BallSpeed).
-				Vector3 a = Quaternion.AngleAxis(this.Rndm, Vector3.forward) * Vector3.up;
-				print("angle" + a);
-				this.rigi.velocity = -this.BallSpeed * a;
+				Vector3 angle = Quaternion.AngleAxis(this.Rndm, Vector3.forward) * Vector3.up;
+				print("angle" + angle);
+				this.rigi.velocity = -this.BallSpeed * angle;
 			}
 			// BallStart is cleared every frame before launch, so a flag raised without a release
 			// that same frame is lost.

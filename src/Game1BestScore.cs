@@ -13,9 +13,9 @@ public class Game1BestScore : MonoBehaviour
 
 	private void Start()
 	{
-		string @string = PlayerPrefs.GetString("LastSceneLoaded");
+		string LastScene = PlayerPrefs.GetString("LastSceneLoaded");
 		// The best score label is hidden when the last scene saved was "02_Game 1".
-		if (@string == "02_Game 1")
+		if (LastScene == "02_Game 1")
 		{
 			this.BestScore.transform.localScale = Vector3.zero;
 		}

@@ -76,8 +76,8 @@ public class Game1LoadLevel : MonoBehaviour
     int TET_ELN = 0;
     float TargetScaling;
     int Level;
-    Vector3 Block4Scale;
-    Vector3 Block4Pos;
+    Vector3 KillerBlockPos;
+    Vector3 KillerBlockScale;
     Vector3 TgPos1;
     Vector3 BlkTgScale1;
 

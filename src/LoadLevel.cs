@@ -120,8 +120,8 @@ public class LoadLevel : MonoBehaviour
 
 	private int Level;
 
-	private Vector3 Block4Scale;
-	private Vector3 Block4Pos;
+	private Vector3 KillerBlockPos;
+	private Vector3 KillerBlockScale;
 
 	private Vector3 TgPos1;
 	private Vector3 BlkTgScale1;
@@ -322,12 +322,10 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                // In these killer-block steps, the variable named Block4Scale holds the position
-                // and Block4Pos holds the scale.
-                Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.6f, 3.3f));
-                Block4Pos = new Vector3(1 * (1 *(1 + (KB_ELN * 0.05f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
-                KillerBlock.transform.localScale = Block4Pos;
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.6f, 3.3f));
+                KillerBlockScale = new Vector3(1 * (1 *(1 + (KB_ELN * 0.05f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                KillerBlock.transform.localScale = KillerBlockScale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 LevelcountText.text = (BrickTarget.count).ToString();
@@ -360,10 +358,10 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.localScale = Block2Scale;
                 Block2.transform.position = Block2pos;
 
-                Block4Scale = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
-                KillerBlock.transform.localScale = Block4Pos;
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
+                KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                KillerBlock.transform.localScale = KillerBlockScale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 LevelcountText.text = (BrickTarget.count).ToString();
@@ -400,10 +398,10 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.localScale = Block2Scale;
                 Block2.transform.position = Block2pos;
                 
-                Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
-                KillerBlock.transform.localScale = Block4Pos;
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                KillerBlock.transform.localScale = KillerBlockScale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 LevelcountText.text = (BrickTarget.count).ToString();
@@ -490,16 +488,16 @@ public class LoadLevel : MonoBehaviour
                 else { Block2.transform.localScale = Block2Scale; }
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
 
                 Pc.paddle.transform.localScale = new Vector3(0, 0, 0);
@@ -549,17 +547,17 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 // Both ends of the moving block's path are drawn in the band from 3.6 to 4.4. This
@@ -621,16 +619,16 @@ public class LoadLevel : MonoBehaviour
 
                 Block2.transform.position = Block2pos;
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -697,17 +695,17 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -780,16 +778,16 @@ public class LoadLevel : MonoBehaviour
 
                 Block2.transform.position = Block2pos;
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -866,17 +864,17 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -963,14 +961,13 @@ public class LoadLevel : MonoBehaviour
 
 
                 Vector3 TgPos1 = new Vector3(UnityEngine.Random.Range(-3.2f, 3.2f), UnityEngine.Random.Range(8, 9));
-                // TgPos2 holds a scale here, not a position.
-                Vector3 TgPos2 = new Vector3(BlinkTarget.transform.localScale.x * (1 * (1 + (1-BLT_ELN) * 0.025f)), BlinkTarget.transform.localScale.y, BlinkTarget.transform.localScale.z);
+                Vector3 BlkTgScale1 = new Vector3(BlinkTarget.transform.localScale.x * (1 * (1 + (1-BLT_ELN) * 0.025f)), BlinkTarget.transform.localScale.y, BlinkTarget.transform.localScale.z);
 
                 BlinkTarget.transform.position = TgPos1;
                 BlinkFrame.transform.position = TgPos1;
 
-                BlinkTarget.transform.localScale = TgPos2;
-                BlinkFrame.transform.localScale = TgPos2;
+                BlinkTarget.transform.localScale = BlkTgScale1;
+                BlinkFrame.transform.localScale = BlkTgScale1;
                 // The integer Range(2, 3) always returns 2. Range(2, 5) gives 2, 3 or 4.
                 BlkTg.time_On = UnityEngine.Random.Range(2, 3);
                 BlkTg.time_Off = UnityEngine.Random.Range(2, 5);
@@ -986,16 +983,16 @@ public class LoadLevel : MonoBehaviour
 
                 Block2.transform.position = Block2pos;
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1092,18 +1089,18 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
                 // This step uses 0.05 for the killer block's growth where the other steps use
                 // 0.015.
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.05f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.05f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1197,17 +1194,17 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1326,16 +1323,16 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1455,16 +1452,16 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1515,9 +1512,9 @@ public class LoadLevel : MonoBehaviour
                 Ballrig2D.velocity = Vector3.zero;
                 Ballbeh.hasstart = false;
 
-                Vector3 DisappearPos = new Vector3(0, 1, 1);
-                BlinkTarget.transform.localScale = DisappearPos;
-                BlinkFrame.transform.localScale = DisappearPos;
+                Vector3 DisappearScale = new Vector3(0, 1, 1);
+                BlinkTarget.transform.localScale = DisappearScale;
+                BlinkFrame.transform.localScale = DisappearScale;
 
                 Vector3 TlpScale = new Vector3(3 * (1 * (1 + (1 - TET_ELN) * 0.025f)), TelepTrg.transform.localScale.y, TelepTrg.transform.localScale.z);
                 // A fixed first destination for the teleport is used for the first teleporting
@@ -1578,16 +1575,16 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
@@ -1752,16 +1749,16 @@ public class LoadLevel : MonoBehaviour
                 Block2.transform.position = Block2pos;
 
 
-                Vector3 Block4Scale = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
-                Vector3 Block4Pos = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
+                Vector3 KillerBlockPos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(2.7f, 3.3f));
+                Vector3 KillerBlockScale = new Vector3(KillerBlock.transform.localScale.x * (1 * (1 + (KB_ELN * 0.015f))), KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
 
-                if (Block4Pos.x >= 3)
+                if (KillerBlockScale.x >= 3)
                 {
                     KillerBlock.transform.localScale = new Vector3(3, KillerBlock.transform.localScale.y, KillerBlock.transform.localScale.z);
                 }
-                else { KillerBlock.transform.localScale = Block4Pos; }
+                else { KillerBlock.transform.localScale = KillerBlockScale; }
 
-                KillerBlock.transform.position = Block4Scale;
+                KillerBlock.transform.position = KillerBlockPos;
 
 
                 Vector3 Block1pos = new Vector3(UnityEngine.Random.Range(-3.3f, 3.3f), UnityEngine.Random.Range(3.6f, 4.4f));
