@@ -73,7 +73,7 @@ public class Game1Ball : MonoBehaviour
 			this.BugCount++;
 			// After more than seven equal left and right wall heights, the ball is pushed one unit
 			// above the last left-wall height.
-			if ((this.BugCount > 7) && (base.transform.position != new Vector3(0f, -0.75f, 0f)))
+			if ((this.BugCount > 7) && (base.transform.position != this.startPos))
 			{
 				base.transform.position = new Vector3(base.transform.position.x, this.bugPosL + 1f, base.transform.position.z);
 			}

@@ -1732,11 +1732,7 @@ public class Game1LoadLevel : MonoBehaviour
             Ballrig2D.velocity = Vector3.zero;
             Ballbeh.hasstart = false;
 
-            float TS = 7f;
-            float TS1 = 2f;
-
-            Vector3 T = new Vector3(TS, TS1, Target.transform.localScale.z);
-            Target.transform.localScale = T;
+            Target.transform.localScale = new Vector3(7f, 2f, Target.transform.localScale.z);
 
 
             Target.transform.position = new Vector3(0f, 7.57f, 0f);

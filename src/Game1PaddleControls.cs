@@ -76,7 +76,7 @@ public class Game1PaddleControls : MonoBehaviour {
            if (Input.mousePosition.y > boundaryY + 170) {
 						OutSideSnd.Stop();
 					  }  else 
-						if (LvlMng.paus.transform.transform.localScale == new Vector3(1f, 1f, 1f) || 
+						if (LvlMng.paus.transform.localScale == new Vector3(1f, 1f, 1f) || 
 						LvlMng.yn.transform.localScale == new Vector3(1f, 1f, 1f) || 
 						LvlMng.YsN.transform.localScale == new Vector3(1f, 1f, 1f)) {
 						OutSideSnd.Stop();

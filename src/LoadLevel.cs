@@ -425,9 +425,7 @@ public class LoadLevel : MonoBehaviour
                 // Ad banner and last scene are handled before the load, because the score scene is
                 // reached from several places and may read LastSceneLoaded.
                 BanerAdLaunch.Instance.HideBannerAd(false);
-                string key = "LastSceneLoaded";
-                Scene scene = SceneManager.GetActiveScene();
-                PlayerPrefs.SetString(key, scene.name);
+                PlayerPrefs.SetString("LastSceneLoaded", SceneManager.GetActiveScene().name);
                 SceneManager.LoadScene("03_Score");
             }
 
@@ -928,9 +926,7 @@ public class LoadLevel : MonoBehaviour
             if (Pc.WKillOver == true)
             {
                 BanerAdLaunch.Instance.HideBannerAd(false);
-                string key = "LastSceneLoaded";
-                Scene scene = SceneManager.GetActiveScene();
-                PlayerPrefs.SetString(key, scene.name);
+                PlayerPrefs.SetString("LastSceneLoaded", SceneManager.GetActiveScene().name);
                 SceneManager.LoadScene("03_Score");
             }
 
@@ -1634,9 +1630,7 @@ public class LoadLevel : MonoBehaviour
             if (Pc.WKillOver == true)
             {
                 BanerAdLaunch.Instance.HideBannerAd(false);
-                string key = "LastSceneLoaded";
-                Scene scene = SceneManager.GetActiveScene();
-                PlayerPrefs.SetString(key, scene.name);
+                PlayerPrefs.SetString("LastSceneLoaded", SceneManager.GetActiveScene().name);
                 SceneManager.LoadScene("03_Score");
             }
 
@@ -1828,10 +1822,8 @@ public class LoadLevel : MonoBehaviour
             Ballrig2D.velocity = Vector3.zero;
             Ballbeh.hasstart = false;
 
-            // The plain target goes back to a fixed 7 by 2 size at (0, 7.57). This named variable
-            // holds a scale.
-            Vector3 targetPos = new Vector3(7, 2, Target.transform.localScale.z);
-            Target.transform.localScale = targetPos;
+            // The plain target goes back to a fixed 7 by 2 size at (0, 7.57).
+            Target.transform.localScale = new Vector3(7, 2, Target.transform.localScale.z);
             Target.transform.position = new Vector3(0, 7.57f, 0);
 
             Block2.transform.localScale = new Vector3(0, 1, 1);
@@ -1865,8 +1857,7 @@ public class LoadLevel : MonoBehaviour
             PlayerPrefs.SetInt("ShowInterAd", ShowInterAd);
             PlayerPrefs.Save();
             BanerAdLaunch.Instance.HideBannerAd(false);
-            string key = "LastSceneLoaded";
-            PlayerPrefs.SetString(key, SceneManager.GetActiveScene().name);
+            PlayerPrefs.SetString("LastSceneLoaded", SceneManager.GetActiveScene().name);
             SceneManager.LoadScene("03_Score");
         }
 
@@ -1875,8 +1866,7 @@ public class LoadLevel : MonoBehaviour
         if (this.Ball.transform.position == new Vector3(0, -0.75f, 0) && Pc.SwipeCount() < 0)
         {
             BanerAdLaunch.Instance.HideBannerAd(false);
-            string key = "LastSceneLoaded";
-            PlayerPrefs.SetString(key, SceneManager.GetActiveScene().name);
+            PlayerPrefs.SetString("LastSceneLoaded", SceneManager.GetActiveScene().name);
             SceneManager.LoadScene("03_Score");
         }
     }

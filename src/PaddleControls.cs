@@ -91,7 +91,7 @@ public class PaddleControls : MonoBehaviour
                 {
                     OutSideSnd.Stop();
                 }
-                else if ((LvlMng.paus.transform.transform.localScale == new Vector3(1,1,1)) 
+                else if ((LvlMng.paus.transform.localScale == new Vector3(1,1,1)) 
                     || (LvlMng.yn.transform.localScale == new Vector3(1,1,1))
                     || (LvlMng.YsN.transform.localScale == new Vector3(1,1,1)))
                 {
