@@ -9,7 +9,7 @@ using Xunit;
 public class JobTests : GameTest
 {
     [Fact]
-    public void Job01_OpeningTheGamePlaysTheSoundShowsAdsSignsInAndScrolls()
+    public void OpeningTheGamePlaysTheSoundShowsAdsSignsInAndScrolls()
     {
         string opened = Out;
         Assert.Contains("[sound] LaunchSound plays", opened);
@@ -24,7 +24,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job02_PlayMode0OpensTheGameWithTwentySwipes()
+    public void PlayMode0OpensTheGameWithTwentySwipes()
     {
         Run("click Launch HomeScene");
         Assert.Equal("02_Game", Scene);
@@ -45,7 +45,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job03_PlayMode1OpensTheGameWith999Swipes()
+    public void PlayMode1OpensTheGameWith999Swipes()
     {
         Open("GameScene_1");
         Assert.Equal("02_Game 1", Scene);
@@ -53,7 +53,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job04_MenuPanelsShowAndHideAndEscapeQuits()
+    public void MenuPanelsShowAndHideAndEscapeQuits()
     {
         foreach (var (panel, show, hide) in new[] { ("Options panel", "OptionPanel", "CloseOptions"),
             ("Time game panel", "TimeGamePanel", "TimeGameCloseOptions"), ("Infinite game panel", "InfiniteGamePanel", "InfiniteGameCloseOptions") })
@@ -71,7 +71,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job05_MuteTurnsTheSoundOffAndBackToHalf()
+    public void MuteTurnsTheSoundOffAndBackToHalf()
     {
         Run("click LevelManager Mute");
         Assert.Equal(0, AudioListener.volume);
@@ -86,7 +86,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job06_LinksOpenTheirAddresses()
+    public void LinksOpenTheirAddresses()
     {
         Run("click LevelManager RateUs", "click LevelManager ContactUs", "click LevelManager GoProTime");
         Assert.Contains("[url] https://play.google.com/store/apps/details?id=com.samplestudio.One_Block", Out);
@@ -95,7 +95,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job07_TheLeaderboardShowsTheReportedScores()
+    public void TheLeaderboardShowsTheReportedScores()
     {
         PlayerPrefs.SetString("Score", "4");
         PlayerPrefs.SetString("LastSceneLoaded", "02_Game");
@@ -109,7 +109,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job08_TheStoreLoadsProductsAndTheUnpaidStoreCompletesNoPurchase()
+    public void TheStoreLoadsProductsAndTheUnpaidStoreCompletesNoPurchase()
     {
         Run("click Buy product 1");
         Assert.Contains("No products to buy!", Take());
@@ -128,7 +128,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job09_ARewardedVideoPlaysOnlyOnceLoaded()
+    public void ARewardedVideoPlaysOnlyOnceLoaded()
     {
         Run("click AdManager ShowRewardedVideo");
         Assert.Contains("Rewarded ad video not loaded yet.", Take());
@@ -138,7 +138,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job10_TheScoreScreenShowsItsAdsAndTheInterstitialAtListedCounts()
+    public void TheScoreScreenShowsItsAdsAndTheInterstitialAtListedCounts()
     {
         PlayerPrefs.SetInt("ShowInAd", 2);
         PlayerPrefs.SetInt("ShowInterAd", 1);
@@ -155,7 +155,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job11_APressInTheZoneCostsASwipeAndDraggingDrawsThePaddle()
+    public void APressInTheZoneCostsASwipeAndDraggingDrawsThePaddle()
     {
         Open("GameScene");
         Run("press 540 100");
@@ -175,7 +175,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job12_ReleasingLaunchesTheBallAtTheNewAim()
+    public void ReleasingLaunchesTheBallAtTheNewAim()
     {
         Open("GameScene");
         Hit("Target");
@@ -190,7 +190,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job13_HittingTheTargetScoresMovesAndShrinksIt()
+    public void HittingTheTargetScoresMovesAndShrinksIt()
     {
         Open("GameScene");
         Run("click LoadLevel GetMax");
@@ -207,7 +207,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job14_AKillerSendsTheBallBackAndEndsTheRunWithNoSwipesLeft()
+    public void AKillerSendsTheBallBackAndEndsTheRunWithNoSwipesLeft()
     {
         Open("GameScene");
         Hits("Target", 10);
@@ -221,7 +221,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job15_ALostBallEndsTheRunAndCountsForTheInterstitial()
+    public void ALostBallEndsTheRunAndCountsForTheInterstitial()
     {
         Open("GameScene");
         Swipe();
@@ -232,7 +232,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job16_WithNoSwipesLeftAPressIsRefusedAndTheRunEnds()
+    public void WithNoSwipesLeftAPressIsRefusedAndTheRunEnds()
     {
         Open("GameScene");
         for (int i = 0; i < 20; i++) Run("press 540 100");
@@ -244,7 +244,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job17_PauseResumeRestartQuitAndHome()
+    public void PauseResumeRestartQuitAndHome()
     {
         Open("GameScene");
         Hits("Target", 2);
@@ -282,7 +282,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job18_BlocksMoveBlinkAndHopAndHitPiecesAreReplaced()
+    public void BlocksMoveBlinkAndHopAndHitPiecesAreReplaced()
     {
         Open("GameScene");
         var probes = new Dictionary<string, Func<object>>
@@ -317,7 +317,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job19_Mode1PlaysTheSameAndALostBallOnlyRestartsTheShot()
+    public void Mode1PlaysTheSameAndALostBallOnlyRestartsTheShot()
     {
         Open("GameScene_1");
         Run("click LoadLevel GetMax");
@@ -338,7 +338,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job20_TheScoreScreenShowsANewBestWithBadgeSoundAndReport()
+    public void TheScoreScreenShowsANewBestWithBadgeSoundAndReport()
     {
         Open("GameScene");
         PlayerPrefs.SetInt("BestScore", 2);
@@ -357,7 +357,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void Job21_PlayAgainReopensTheModeAndEscapeGoesHome()
+    public void PlayAgainReopensTheModeAndEscapeGoesHome()
     {
         Open("GameScene");
         Swipe();
